@@ -26,8 +26,8 @@ namespace ChangeDPI
         {
             InitializeComponent();
             // The settings and the picture list are kept beside the executable.
-            SettingFn = Application.StartupPath + @"\Setting.xml";
-            FilesFn = Application.StartupPath + @"\Pictures.txt";
+            SettingFn = Path.Combine(Application.StartupPath, "Setting.xml");
+            FilesFn = Path.Combine(Application.StartupPath, "Pictures.txt");
             setting = Setting.LoadSettings(SettingFn);
         }
 
