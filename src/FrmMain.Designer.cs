@@ -307,7 +307,7 @@ namespace ChangeDPI
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(17, 12);
             this.label2.TabIndex = 10;
-            this.label2.Text = "宽";
+            this.label2.Text = "高";
             // 
             // rbFill
             // 
@@ -364,7 +364,7 @@ namespace ChangeDPI
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(65, 12);
             this.label1.TabIndex = 8;
-            this.label1.Text = "目标像素高";
+            this.label1.Text = "目标像素宽";
             // 
             // label7
             // 
