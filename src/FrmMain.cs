@@ -263,7 +263,7 @@ namespace ChangeDPI
 
                     // The output keeps the source file name with the new extension, so a file of
                     // the same name in the save folder is overwritten.
-                    string strDestFn = dPath + "\\" + Path.ChangeExtension(Path.GetFileName(sFn), strFileEx);
+                    string strDestFn = Path.Combine(dPath, Path.ChangeExtension(Path.GetFileName(sFn), strFileEx));
                     ImageCodecInfo ImageCodecInfo = null;
                     strFileEx = strFileEx.ToUpper();
                     // The JPEG encoder, and so the quality slider, is used only when the output
@@ -409,7 +409,7 @@ namespace ChangeDPI
                     ImageFormat imgFormat = GetImageFormat(sFormat, Path.GetExtension(sFn));
                     string strFileEx = GetFileEx(sFormat, Path.GetExtension(sFn));
 
-                    string strDestFn = dPath + "\\" + Path.ChangeExtension(Path.GetFileName(sFn), strFileEx);
+                    string strDestFn = Path.Combine(dPath, Path.ChangeExtension(Path.GetFileName(sFn), strFileEx));
                     ImageCodecInfo ImageCodecInfo = null;
                     strFileEx = strFileEx.ToUpper();
                     bool bJpgList = false;
