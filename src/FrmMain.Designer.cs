@@ -773,7 +773,6 @@ namespace ChangeDPI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
             this.ClientSize = new System.Drawing.Size(684, 290);
             this.Controls.Add(this.splitter1);
             this.Controls.Add(this.panel2);

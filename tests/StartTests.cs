@@ -34,6 +34,8 @@ namespace ChangeDPI.Tests
                 Assert.Equal("55", Ui.Get<Label>(form, "lbQuality").Text);
                 Assert.Equal(new System.Drawing.Rectangle(20, 30, 800, 400), form.Bounds);
                 Assert.Equal(300, Ui.Get<Panel>(form, "panel1").Width);
+                // The status bar lies at the foot of the window's client area.
+                Assert.Equal(form.ClientSize.Height, Ui.Get<StatusStrip>(form, "statusStrip1").Bottom);
                 // The DPI mode leaves the size controls off.
                 Assert.False(Ui.Get<NumericUpDown>(form, "npWidth").Enabled);
 
@@ -65,6 +67,8 @@ namespace ChangeDPI.Tests
                 Assert.Equal("原样", Ui.Get<ComboBox>(form, "cbFormat").Text);
                 Assert.Equal("Zoom", Ui.Get<ComboBox>(form, "cbSizeMode").Text);
                 Assert.Equal(200, Ui.Get<NumericUpDown>(form, "npHeight").Value);
+                Assert.Equal("目标像素宽", Ui.Get<Label>(form, "label1").Text);
+                Assert.Equal("高", Ui.Get<Label>(form, "label2").Text);
                 Assert.Equal(150, Ui.Get<NumericUpDown>(form, "npDPIX").Value);
                 Assert.True(form.Width >= 700 && form.Height >= 300);
                 Assert.Equal("0", Ui.Get<ToolStripStatusLabel>(form, "SB5").Text);
