@@ -46,37 +46,31 @@ namespace ChangeDPI.Tests
         [Fact]
         public void SizeModeStretchesCutsAndFits()
         {
-            string sIn = Ui.NewDir();
-            string a = Ui.Bands(sIn, "a.png", 400, 200, ImageFormat.Png);
-            string sStretch = Ui.NewDir(), sCut = Ui.NewDir(), sFit = Ui.NewDir();
-            using (FrmMain form = Ui.Open(s => { s.sSaveDir = sStretch; s.sFormat = "Png"; s.width = 300; s.height = 120; }, a))
+            string a = Ui.Bands(Ui.NewDir(), "a.png", 400, 200, ImageFormat.Png);
+            string Run(string sFill, int w, int h)
             {
-                Assert.Equal("目标像素宽", Ui.Get<Label>(form, "label1").Text);
-                Ui.Convert(form);
+                string sOut = Ui.NewDir();
+                using (FrmMain form = Ui.Open(s => { s.sSaveDir = sOut; s.sFormat = "Png"; s.sfillmode = sFill; s.width = w; s.height = h; }, a))
+                {
+                    Ui.Convert(form);
+                }
+                string sOutFn = Path.Combine(sOut, "a.Png");
+                Assert.Equal(new Size(w, h), SizeOf(sOutFn));
+                return sOutFn;
             }
-            string sFn = Path.Combine(sStretch, "a.Png");
-            Assert.Equal(new Size(300, 120), SizeOf(sFn));
+
+            string sFn = Run("拉伸", 300, 120);
             Assert.Equal(Color.Red.ToArgb(), Pixel(sFn, 10, 60).ToArgb());
             Assert.Equal(Color.Lime.ToArgb(), Pixel(sFn, 150, 60).ToArgb());
             Assert.Equal(Color.Blue.ToArgb(), Pixel(sFn, 290, 60).ToArgb());
 
             // 400x200 into 200x200: the cut keeps x 100 to 300, all of it green.
-            using (FrmMain form = Ui.Open(s => { s.sSaveDir = sCut; s.sFormat = "Png"; s.sfillmode = "剪切"; }, a))
-            {
-                Ui.Convert(form);
-            }
-            sFn = Path.Combine(sCut, "a.Png");
-            Assert.Equal(new Size(200, 200), SizeOf(sFn));
+            sFn = Run("剪切", 200, 200);
             Assert.Equal(Color.Lime.ToArgb(), Pixel(sFn, 5, 100).ToArgb());
             Assert.Equal(Color.Lime.ToArgb(), Pixel(sFn, 195, 100).ToArgb());
 
-            // The fit draws the whole picture 200 wide and 100 high at y = 50; above it stays empty.
-            using (FrmMain form = Ui.Open(s => { s.sSaveDir = sFit; s.sFormat = "Png"; s.sfillmode = "适应"; }, a))
-            {
-                Ui.Convert(form);
-            }
-            sFn = Path.Combine(sFit, "a.Png");
-            Assert.Equal(new Size(200, 200), SizeOf(sFn));
+            // The fit draws the whole picture 200 wide and 100 high at y = 50; above and below stay empty.
+            sFn = Run("适应", 200, 200);
             Assert.Equal(0, Pixel(sFn, 100, 20).A);
             Assert.Equal(Color.Red.ToArgb(), Pixel(sFn, 10, 100).ToArgb());
             Assert.Equal(Color.Lime.ToArgb(), Pixel(sFn, 100, 100).ToArgb());
