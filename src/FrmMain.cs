@@ -128,6 +128,7 @@ namespace ChangeDPI
             btnOpenFiles.Enabled = bModify;
             rbSize.Enabled = bModify;
             rbDPI.Enabled = bModify;
+            rbTwo.Enabled = bModify;
             rbStretch.Enabled = bModify;
             rbCut.Enabled = bModify;
             rbFill.Enabled = bModify;
@@ -193,13 +194,23 @@ namespace ChangeDPI
         {
             // Only the DPI-only mode skips resampling. Size and both modes go through ChangeSize,
             // which picks the resolution itself.
-            if (rbDPI.Checked)
+            try
             {
-                ChangeDPIBatch();
+                if (rbDPI.Checked)
+                {
+                    ChangeDPIBatch();
+                }
+                else
+                {
+                    ChangeSizeBatch();
+                }
             }
-            else
+            catch (Exception ex)
             {
-                ChangeSizeBatch();
+                // A picture that cannot be read or written ends the run, so the next tick does not
+                // try it again.
+                StopConvert();
+                MessageBox.Show(lstFiles.SelectedItem + Environment.NewLine + ex.Message);
             }
         }
 
@@ -247,10 +258,11 @@ namespace ChangeDPI
             {
                 return;
             }
-            using (System.Drawing.Bitmap image = (System.Drawing.Bitmap)Image.FromFile(sFn))
+            // The source is read into memory, so its file is not locked and the output may replace
+            // it.
+            using (System.Drawing.Bitmap image = (System.Drawing.Bitmap)Image.FromStream(new MemoryStream(System.IO.File.ReadAllBytes(sFn))))
             {
-                // The resolution is set on a copy. The source stays open, and its file locked,
-                // until the outer using block ends.
+                // The resolution is set on a copy of the source.
                 using (System.Drawing.Bitmap bitmap = new Bitmap(image))
                 {
                     bitmap.SetResolution((int)npDPIX.Value, (int)npDPIY.Value);
@@ -334,7 +346,7 @@ namespace ChangeDPI
             {
                 return;
             }
-            using (System.Drawing.Bitmap image = (System.Drawing.Bitmap)Image.FromFile(sFn))
+            using (System.Drawing.Bitmap image = (System.Drawing.Bitmap)Image.FromStream(new MemoryStream(System.IO.File.ReadAllBytes(sFn))))
             {
                 // The target size comes straight from the spinners, which their handlers keep
                 // equal to setting.width and setting.height.
@@ -394,6 +406,7 @@ namespace ChangeDPI
 
                     g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;//提升绘图质量针对PNG图片在这步   
                     g.DrawImage(image, rDest, rSource, GraphicsUnit.Pixel);//这步之后调用bitmap.save输出，会保存成一个全新的图，抛弃原有图的信
+                    g.Dispose();
                     // Size-only mode carries over the source resolution instead of the new
                     // bitmap's default; both mode applies the spinner values.
                     if (rbSize.Checked)
@@ -556,7 +569,10 @@ namespace ChangeDPI
 
         private void btnOpenFiles_Click(object sender, EventArgs e)
         {
-            openPictureFiles.ShowDialog();
+            if (openPictureFiles.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             if (openPictureFiles.FileNames == null)
             {
                 return;
@@ -690,11 +706,13 @@ namespace ChangeDPI
 
         private void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Read back in Form1_Load to restore the window position and size.
-            setting.wleft = this.Left;
-            setting.wtop = this.Top;
-            setting.wwidth = this.Width;
-            setting.wheight = this.Height;
+            // Read back in Form1_Load to restore the window position and size. A minimized or
+            // maximized window keeps its normal place and size.
+            Rectangle rBounds = (this.WindowState == FormWindowState.Normal) ? this.Bounds : this.RestoreBounds;
+            setting.wleft = rBounds.Left;
+            setting.wtop = rBounds.Top;
+            setting.wwidth = rBounds.Width;
+            setting.wheight = rBounds.Height;
             setting.Save();
         }
 

@@ -189,7 +189,7 @@ namespace ChangeDPI.Tests
         }
 
         [Fact]
-        public void MissingPictureIsSkippedAndEmptyListStartsNoRun()
+        public void MissingPictureIsSkippedUnreadableOneEndsRunAndEmptyListStartsNoRun()
         {
             string sIn = Ui.NewDir(), sOut = Ui.NewDir();
             string a = Ui.Bands(sIn, "a.png", 40, 20, ImageFormat.Png);
@@ -198,6 +198,20 @@ namespace ChangeDPI.Tests
                 Ui.Convert(form);
                 Assert.Equal(new[] { Path.Combine(sOut, "a.png") }, Ui.Results(form));
             }
+            // An unreadable picture ends the run with one message naming it.
+            string sBad = Path.Combine(sIn, "bad.png");
+            File.WriteAllText(sBad, "not a picture");
+            System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
+            using (Ui.Answer(dialog => { messages.Add(Ui.Get<string>(dialog, "msgbox_text")); dialog.Close(); }))
+            using (FrmMain form = Ui.Open(s => { s.sSaveDir = sOut; }, a, sBad, a))
+            {
+                Ui.Convert(form);
+                Assert.Equal(new[] { Path.Combine(sOut, "a.png") }, Ui.Results(form));
+                Assert.False(Ui.Get<Timer>(form, "tmConvert").Enabled);
+                Assert.True(Ui.Get<ListBox>(form, "lstFiles").Enabled);
+            }
+            Assert.Single(messages);
+            Assert.Contains(sBad, messages[0]);
             using (FrmMain form = Ui.Open(s => { s.sSaveDir = sOut; }))
             {
                 Ui.Get<Button>(form, "btnConvert").PerformClick();

@@ -2,6 +2,7 @@ using System;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,6 +10,32 @@ namespace ChangeDPI.Tests
 {
     public class ListTests
     {
+        [Fact]
+        public void AddPicturesAppendsChosenFilesAndCancelAddsNone()
+        {
+            string b = Ui.Bands(Ui.NewDir(), "b.png", 8, 8, ImageFormat.Png);
+            using (FrmMain form = Ui.Open(s => { }, "/no/a.png"))
+            {
+                ListBox lstFiles = Ui.Get<ListBox>(form, "lstFiles");
+                OpenFileDialog openPictureFiles = Ui.Get<OpenFileDialog>(form, "openPictureFiles");
+                // The dialog's own button is clicked once it is shown.
+                Func<string, Button> button = sName => (Button)typeof(FileDialog).GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(openPictureFiles);
+                Button btnAnswer = button("openSaveButton");
+                Timer tmAnswer = Ui.Answer(dialog => btnAnswer.PerformClick());
+                openPictureFiles.FileName = b;
+                Ui.Get<Button>(form, "btnOpenFiles").PerformClick();
+                Assert.Equal(new[] { "/no/a.png", b }, lstFiles.Items.Cast<string>());
+                Assert.Equal(new[] { "/no/a.png", b }, File.ReadAllLines(Ui.FilesFn));
+                Assert.Equal("2", Ui.Get<ToolStripStatusLabel>(form, "SB5").Text);
+
+                btnAnswer = button("cancelButton");
+                Ui.Get<Button>(form, "btnOpenFiles").PerformClick();
+                tmAnswer.Dispose();
+                Assert.Equal(2, lstFiles.Items.Count);
+                Assert.Equal(2, File.ReadAllLines(Ui.FilesFn).Length);
+            }
+        }
+
         [Fact]
         public void RemoveSelectedThenClearAllKeepListFileAndCount()
         {

@@ -2,9 +2,11 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 
 namespace ChangeDPI.Tests
 {
@@ -73,6 +75,23 @@ namespace ChangeDPI.Tests
                 Application.DoEvents();
                 Thread.Sleep(2);
             }
+        }
+
+        /// <summary>
+        /// Runs answer on each modal window that opens, such as a file dialog or a message box.
+        /// </summary>
+        public static Timer Answer(Action<Form> answer)
+        {
+            Timer tmAnswer = new Timer { Interval = 100 };
+            tmAnswer.Tick += (o, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    answer(dialog);
+                }
+            };
+            tmAnswer.Start();
+            return tmAnswer;
         }
 
         public static string[] Results(FrmMain form)
