@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -201,7 +202,7 @@ namespace ChangeDPI.Tests
             // An unreadable picture ends the run with one message naming it.
             string sBad = Path.Combine(sIn, "bad.png");
             File.WriteAllText(sBad, "not a picture");
-            System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
+            List<string> messages = new List<string>();
             using (Ui.Answer(dialog => { messages.Add(Ui.Get<string>(dialog, "msgbox_text")); dialog.Close(); }))
             using (FrmMain form = Ui.Open(s => { s.sSaveDir = sOut; }, a, sBad, a))
             {

@@ -21,16 +21,17 @@ namespace ChangeDPI.Tests
                 // The dialog's own button is clicked once it is shown.
                 Func<string, Button> button = sName => (Button)typeof(FileDialog).GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(openPictureFiles);
                 Button btnAnswer = button("openSaveButton");
-                Timer tmAnswer = Ui.Answer(dialog => btnAnswer.PerformClick());
-                openPictureFiles.FileName = b;
-                Ui.Get<Button>(form, "btnOpenFiles").PerformClick();
-                Assert.Equal(new[] { "/no/a.png", b }, lstFiles.Items.Cast<string>());
-                Assert.Equal(new[] { "/no/a.png", b }, File.ReadAllLines(Ui.FilesFn));
-                Assert.Equal("2", Ui.Get<ToolStripStatusLabel>(form, "SB5").Text);
+                using (Ui.Answer(dialog => btnAnswer.PerformClick()))
+                {
+                    openPictureFiles.FileName = b;
+                    Ui.Get<Button>(form, "btnOpenFiles").PerformClick();
+                    Assert.Equal(new[] { "/no/a.png", b }, lstFiles.Items.Cast<string>());
+                    Assert.Equal(new[] { "/no/a.png", b }, File.ReadAllLines(Ui.FilesFn));
+                    Assert.Equal("2", Ui.Get<ToolStripStatusLabel>(form, "SB5").Text);
 
-                btnAnswer = button("cancelButton");
-                Ui.Get<Button>(form, "btnOpenFiles").PerformClick();
-                tmAnswer.Dispose();
+                    btnAnswer = button("cancelButton");
+                    Ui.Get<Button>(form, "btnOpenFiles").PerformClick();
+                }
                 Assert.Equal(2, lstFiles.Items.Count);
                 Assert.Equal(2, File.ReadAllLines(Ui.FilesFn).Length);
             }
