@@ -199,7 +199,7 @@ namespace ChangeDPI
             this.btnConvert.TabIndex = 1;
             this.btnConvert.Text = "开始转换";
             this.btnConvert.UseVisualStyleBackColor = true;
-            this.btnConvert.Click += new System.EventHandler(this.btnChangeDPI_Click);
+            this.btnConvert.Click += new System.EventHandler(this.btnConvert_Click);
             // 
             // btnAbout
             // 
@@ -211,7 +211,7 @@ namespace ChangeDPI
             this.btnAbout.TabIndex = 4;
             this.btnAbout.Text = "关于";
             this.btnAbout.UseVisualStyleBackColor = true;
-            this.btnAbout.Click += new System.EventHandler(this.btnSendEmail_Click);
+            this.btnAbout.Click += new System.EventHandler(this.btnAbout_Click);
             // 
             // panel4
             // 
@@ -423,7 +423,7 @@ namespace ChangeDPI
             this.cbSizeMode.Name = "cbSizeMode";
             this.cbSizeMode.Size = new System.Drawing.Size(141, 20);
             this.cbSizeMode.TabIndex = 19;
-            this.cbSizeMode.SelectedValueChanged += new System.EventHandler(this.comboBox1_SelectedValueChanged);
+            this.cbSizeMode.SelectedValueChanged += new System.EventHandler(this.cbSizeMode_SelectedValueChanged);
             // 
             // label8
             // 
@@ -730,7 +730,7 @@ namespace ChangeDPI
             this.lstDestFiles.Size = new System.Drawing.Size(232, 98);
             this.lstDestFiles.TabIndex = 1;
             this.lstDestFiles.Visible = false;
-            this.lstDestFiles.SelectedValueChanged += new System.EventHandler(this.lstDestFiles_SelectedIndexChanged);
+            this.lstDestFiles.SelectedValueChanged += new System.EventHandler(this.lstDestFiles_SelectedValueChanged);
             this.lstDestFiles.DoubleClick += new System.EventHandler(this.lstDestFiles_DoubleClick);
             // 
             // panel2
@@ -786,7 +786,7 @@ namespace ChangeDPI
             this.Text = "图片分辨率和像素密度批量修改工具";
             this.TopMost = true;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmMain_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FrmMain_Load);
             this.ResizeEnd += new System.EventHandler(this.FrmMain_ResizeEnd);
             this.Resize += new System.EventHandler(this.FrmMain_ResizeEnd);
             this.flowLayoutPanel1.ResumeLayout(false);

@@ -31,7 +31,7 @@ namespace ChangeDPI
             setting = Setting.LoadSettings(SettingFn);
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void FrmMain_Load(object sender, EventArgs e)
         {
             // Each assignment below fires its change handler, which writes the value back and
             // saves the settings file again. The NumericUpDown and TrackBar assignments throw if a
@@ -145,7 +145,7 @@ namespace ChangeDPI
             cbSizeMode.Enabled = bModify;
         }
 
-        private void btnChangeDPI_Click(object sender, EventArgs e)
+        private void btnConvert_Click(object sender, EventArgs e)
         {
             if (lstFiles.Items.Count == 0)
             {
@@ -561,7 +561,7 @@ namespace ChangeDPI
             }
         }
 
-        private void btnSendEmail_Click(object sender, EventArgs e)
+        private void btnAbout_Click(object sender, EventArgs e)
         {
             frmAbout.Show();
             frmAbout.BringToFront();
@@ -706,7 +706,7 @@ namespace ChangeDPI
 
         private void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Read back in Form1_Load to restore the window position and size. A minimized or
+            // Read back in FrmMain_Load to restore the window position and size. A minimized or
             // maximized window keeps its normal place and size.
             Rectangle rBounds = (this.WindowState == FormWindowState.Normal) ? this.Bounds : this.RestoreBounds;
             setting.wleft = rBounds.Left;
@@ -734,7 +734,7 @@ namespace ChangeDPI
             SB5.Text = lstFiles.Items.Count.ToString();
         }
 
-        private void lstDestFiles_SelectedIndexChanged(object sender, EventArgs e)
+        private void lstDestFiles_SelectedValueChanged(object sender, EventArgs e)
         {
             if (lstDestFiles.SelectedItem == null)
             {
@@ -783,7 +783,7 @@ namespace ChangeDPI
             lstDestFiles.Visible = true;
         }
 
-        private void comboBox1_SelectedValueChanged(object sender, EventArgs e)
+        private void cbSizeMode_SelectedValueChanged(object sender, EventArgs e)
         {
             if (cbSizeMode.Text == "Normal")
             {
