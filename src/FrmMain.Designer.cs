@@ -65,8 +65,8 @@ namespace ChangeDPI
             this.panel5 = new System.Windows.Forms.Panel();
             this.lstFiles = new System.Windows.Forms.ListBox();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuClearPictures = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuRemovePicture = new System.Windows.Forms.ToolStripMenuItem();
             this.splitter2 = new System.Windows.Forms.Splitter();
             this.lstDestFiles = new System.Windows.Forms.ListBox();
             this.panel2 = new System.Windows.Forms.Panel();
@@ -686,24 +686,24 @@ namespace ChangeDPI
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
-            this.toolStripMenuItem2});
+            this.mnuClearPictures,
+            this.mnuRemovePicture});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(147, 48);
             // 
-            // toolStripMenuItem1
+            // mnuClearPictures
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(146, 22);
-            this.toolStripMenuItem1.Text = "清空所有图片";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.mnuClearPictures.Name = "mnuClearPictures";
+            this.mnuClearPictures.Size = new System.Drawing.Size(146, 22);
+            this.mnuClearPictures.Text = "清空所有图片";
+            this.mnuClearPictures.Click += new System.EventHandler(this.mnuClearPictures_Click);
             // 
-            // toolStripMenuItem2
+            // mnuRemovePicture
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(146, 22);
-            this.toolStripMenuItem2.Text = "移去当前图片";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.mnuRemovePicture.Name = "mnuRemovePicture";
+            this.mnuRemovePicture.Size = new System.Drawing.Size(146, 22);
+            this.mnuRemovePicture.Text = "移去当前图片";
+            this.mnuRemovePicture.Click += new System.EventHandler(this.mnuRemovePicture_Click);
             // 
             // splitter2
             // 
@@ -849,8 +849,8 @@ namespace ChangeDPI
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.FolderBrowserDialog folderBrowser;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem mnuClearPictures;
+        private System.Windows.Forms.ToolStripMenuItem mnuRemovePicture;
         private System.Windows.Forms.Splitter splitter2;
         private System.Windows.Forms.ListBox lstDestFiles;
         private System.Windows.Forms.ProgressBar PB;

@@ -716,14 +716,14 @@ namespace ChangeDPI
             setting.Save();
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void mnuClearPictures_Click(object sender, EventArgs e)
         {
             lstFiles.Items.Clear();
             SavePictrueList();
             SB5.Text = lstFiles.Items.Count.ToString();
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void mnuRemovePicture_Click(object sender, EventArgs e)
         {
             if (lstFiles.SelectedItem == null)
             {

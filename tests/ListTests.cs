@@ -44,16 +44,16 @@ namespace ChangeDPI.Tests
             {
                 ListBox lstFiles = Ui.Get<ListBox>(form, "lstFiles");
                 lstFiles.SelectedIndex = -1;
-                Ui.Call(form, "toolStripMenuItem2_Click");
+                Ui.Call(form, "mnuRemovePicture_Click");
                 Assert.Equal(3, lstFiles.Items.Count);
 
                 lstFiles.SelectedIndex = 1;
-                Ui.Call(form, "toolStripMenuItem2_Click");
+                Ui.Call(form, "mnuRemovePicture_Click");
                 Assert.Equal(new[] { "/no/a.png", "/no/c.png" }, lstFiles.Items.Cast<string>());
                 Assert.Equal(new[] { "/no/a.png", "/no/c.png" }, File.ReadAllLines(Ui.FilesFn));
                 Assert.Equal("2", Ui.Get<ToolStripStatusLabel>(form, "SB5").Text);
 
-                Ui.Call(form, "toolStripMenuItem1_Click");
+                Ui.Call(form, "mnuClearPictures_Click");
                 Assert.Empty(lstFiles.Items);
                 Assert.Empty(File.ReadAllLines(Ui.FilesFn));
                 Assert.Equal("0", Ui.Get<ToolStripStatusLabel>(form, "SB5").Text);
