@@ -95,7 +95,7 @@ namespace ChangeDPI
             }
             SB5.Text = lstFiles.Items.Count.ToString();
         }
-        private void SavePictrueList()
+        private void SavePictureList()
         {
             // One path per line, the form LoadPictures reads back with ReadAllLines.
             using (System.IO.StreamWriter sw = System.IO.File.CreateText(FilesFn))
@@ -583,7 +583,7 @@ namespace ChangeDPI
             {
                 lstFiles.Items.Add(openPictureFiles.FileNames[i]);
             }
-            SavePictrueList();
+            SavePictureList();
             SB5.Text = lstFiles.Items.Count.ToString();
         }
 
@@ -719,7 +719,7 @@ namespace ChangeDPI
         private void mnuClearPictures_Click(object sender, EventArgs e)
         {
             lstFiles.Items.Clear();
-            SavePictrueList();
+            SavePictureList();
             SB5.Text = lstFiles.Items.Count.ToString();
         }
 
@@ -730,7 +730,7 @@ namespace ChangeDPI
                 return;
             }
             lstFiles.Items.RemoveAt(lstFiles.SelectedIndex);
-            SavePictrueList();
+            SavePictureList();
             SB5.Text = lstFiles.Items.Count.ToString();
         }
 
