@@ -457,7 +457,7 @@ namespace ChangeDPI
             }
         }
 
-        private ImageFormat GetImageFormat(string sFormat, string defaultFormat)
+        private ImageFormat GetImageFormat(string sFormat, string defaultExt)
         {
             if (sFormat == "Bmp")
             {
@@ -487,28 +487,28 @@ namespace ChangeDPI
             {
                 // For 原样 the source extension picks the format. Anything not listed here, such as
                 // jpeg or tif, falls back to JPEG.
-                string ss = defaultFormat.ToLower().TrimStart('.');
-                if (ss == "bmp")
+                string sExt = defaultExt.ToLower().TrimStart('.');
+                if (sExt == "bmp")
                 {
                     return ImageFormat.Bmp;
                 }
-                else if (ss == "jpg")
+                else if (sExt == "jpg")
                 {
                     return ImageFormat.Jpeg;
                 }
-                else if (ss == "png")
+                else if (sExt == "png")
                 {
                     return ImageFormat.Png;
                 }
-                else if (ss == "gif")
+                else if (sExt == "gif")
                 {
                     return ImageFormat.Gif;
                 }
-                else if (ss == "tiff")
+                else if (sExt == "tiff")
                 {
                     return ImageFormat.Tiff;
                 }
-                else if (ss == "exif")
+                else if (sExt == "exif")
                 {
                     return ImageFormat.Exif;
                 }
