@@ -271,12 +271,12 @@ namespace ChangeDPI
                     ImageFormat imgFormat = GetImageFormat(sFormat, Path.GetExtension(sFn));
                     string strFileEx = GetFileEx(sFormat, Path.GetExtension(sFn));
 
-                    bool bJpgList = false;
+                    bool bJpg = false;
 
                     // The output keeps the source file name with the new extension, so a file of
                     // the same name in the save folder is overwritten.
                     string strDestFn = Path.Combine(dPath, Path.ChangeExtension(Path.GetFileName(sFn), strFileEx));
-                    ImageCodecInfo ImageCodecInfo = null;
+                    ImageCodecInfo jpgCodec = null;
                     strFileEx = strFileEx.ToUpper();
                     // The JPEG encoder, and so the quality slider, is used only when the output
                     // extension is .jpg in any letter case. Any other name, .jpeg included, is
@@ -287,17 +287,17 @@ namespace ChangeDPI
                         {
                             if (strFileEx == ".JPG")
                             {
-                                bJpgList = true;
-                                ImageCodecInfo = codec;
+                                bJpg = true;
+                                jpgCodec = codec;
                                 break;
                             }
                         }
                     }
-                    if (bJpgList)
+                    if (bJpg)
                     {
                         EncoderParameters ep = new EncoderParameters();                           
                         ep.Param[0] = new EncoderParameter(Encoder.Quality, setting.jpgquality);
-                        bitmap.Save(strDestFn, ImageCodecInfo, ep);
+                        bitmap.Save(strDestFn, jpgCodec, ep);
                     }
                     else
                     {
@@ -363,42 +363,43 @@ namespace ChangeDPI
                     {
                         // Aspect ratios as width over height. The 1f forces float division;
                         // integer division would give 0 for any portrait image.
-                        float img = image.Width * 1f / image.Height;
-                        float dest = bitmap.Width * 1f / bitmap.Height;
+                        float fImgRatio = image.Width * 1f / image.Height;
+                        float fDestRatio = bitmap.Width * 1f / bitmap.Height;
                         if (rbCut.Checked)
                         {
-                            if (img > dest)
+                            if (fImgRatio > fDestRatio)
                             {
                                 // The source is wider than the target, so keep its full height and
                                 // take a centred strip with the target's aspect. Example: 400x200
                                 // into 200x200 gives w = 200, starting at x = 100.
-                                int w = (int)(dest * image.Height);
+                                int w = (int)(fDestRatio * image.Height);
                                 rSource = new Rectangle((image.Width - w) / 2, 0, w, image.Height);
                             }
                             else
                             {
                                 // The source is as wide as or narrower than the target, so keep
-                                // its full width and take a centred band of height width / dest.
-                                // Example: 200x400 into 200x200 gives a 200-high band at y = 100.
-                                rSource = new Rectangle(0, (int)(image.Height - image.Width / dest) / 2, image.Width, (int)(image.Width / dest));
+                                // its full width and take a centred band of height
+                                // width / fDestRatio. Example: 200x400 into 200x200 gives a
+                                // 200-high band at y = 100.
+                                rSource = new Rectangle(0, (int)(image.Height - image.Width / fDestRatio) / 2, image.Width, (int)(image.Width / fDestRatio));
                             }
                         }
                         else
                         {
-                            if (img > dest)
+                            if (fImgRatio > fDestRatio)
                             {
                                 // Fit keeps the whole source: full target width, reduced height,
                                 // centred vertically. Example: 400x200 into 200x200 gives h = 100
                                 // at y = 50. Pixels outside rDest keep the new bitmap's initial
                                 // contents.
-                                int h = (int)(bitmap.Width / img);
+                                int h = (int)(bitmap.Width / fImgRatio);
                                 rDest = new Rectangle(0, (bitmap.Height - h) / 2, bitmap.Width, h);
                             }
                             else
                             {
                                 // Same as above turned sideways: full target height, reduced
                                 // width, centred horizontally.
-                                int w = (int)(bitmap.Height * img);
+                                int w = (int)(bitmap.Height * fImgRatio);
                                 rDest = new Rectangle((bitmap.Width - w) / 2, 0, w, bitmap.Height);
                             }
                         }
@@ -423,27 +424,27 @@ namespace ChangeDPI
                     string strFileEx = GetFileEx(sFormat, Path.GetExtension(sFn));
 
                     string strDestFn = Path.Combine(dPath, Path.ChangeExtension(Path.GetFileName(sFn), strFileEx));
-                    ImageCodecInfo ImageCodecInfo = null;
+                    ImageCodecInfo jpgCodec = null;
                     strFileEx = strFileEx.ToUpper();
-                    bool bJpgList = false;
+                    bool bJpg = false;
                     foreach (ImageCodecInfo codec in codecs)
                     {
                         if (codec.MimeType == "image/jpeg")
                         {
                             if (strFileEx == ".JPG")
                             {
-                                bJpgList = true;
-                                ImageCodecInfo = codec;
+                                bJpg = true;
+                                jpgCodec = codec;
                                 break;
                             }
                         }
                     }
-                    if (bJpgList)
+                    if (bJpg)
                     {
                         
                         EncoderParameters ep = new EncoderParameters();
                         ep.Param[0] = new EncoderParameter(Encoder.Quality, setting.jpgquality);
-                        bitmap.Save(strDestFn, ImageCodecInfo, ep);
+                        bitmap.Save(strDestFn, jpgCodec, ep);
                     }
                     else
                     {
